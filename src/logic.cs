@@ -27,8 +27,8 @@ public class logic : MonoBehaviour
 
     public void restartedGame()
     {
-        // Reloading the active scene resets the score and the bird, but Time.timeScale is not
-        // reset here.
+        // Reloading the active scene resets the score and the bird; time runs again.
+        Time.timeScale = 1f;
         SceneManager.LoadScene(SceneManager.GetActiveScene().name);
     }
 

@@ -13,6 +13,7 @@ public class PlayTests
     [InlineData("PlayGame 122 Escape 60", "Menu", "-124")]
     [InlineData("PlayGame Escape 9 backToGame 121", "Score 0 Player", "-125")]
     [InlineData("PlayGame 123 Middle Pipe restartedGame Space", "Score 0 Player (0, 5, 0)", "")]
+    [InlineData("PlayGame Escape restartedGame 122", "", "-125")]
     [InlineData("exitGame", "", "")]
     [InlineData("PlayGame Escape exitGame", "", "")]
     public void WordsPlay(string words, string shown, string pipesAt)
