@@ -14,7 +14,7 @@ public class logic : MonoBehaviour
 
     public GameObject menuScreen;
     /// <summary>
-    /// Never read or written in the shown code; pausing works through Time.timeScale.
+    /// Never read or written in these scripts; pausing works through Time.timeScale.
     /// </summary>
     public static bool gameIsPause = false;
 
